@@ -1,0 +1,20 @@
+using SydeBex.Revit.Excel2R.UI.ViewModel.Create;
+using Ac.Mui;
+using System.Windows.Controls;
+
+namespace SydeBex.Revit.Excel2R.UI.Views.Create
+{
+    /// <summary>
+    /// Interaction logic for FillCollorImportView.xaml
+    /// </summary>
+    public partial class FillCollorImportView : UserControl
+    {
+        /// <summary>
+        /// No DataContext is set here, so the control inherits its parent's.
+        /// </summary>
+        public FillCollorImportView()
+        {
+           InitializeComponent(); 
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace SydeBex.Revit.Excel2R.UI.Views.Create {
+    public partial class SelectExcelFileView : UserControl {
+        public SelectExcelFileView() {
+            // InitializeComponent creates the named XAML controls; their fields stay null until it
+            // runs.
+            InitializeComponent();
+        }
+    }
+}
