@@ -4,13 +4,6 @@ using Autodesk.Revit.UI;
 using System.Windows;
 using System.Windows.Controls;
 using Autodesk.Revit.DB;
-using SydeBex.CommonControls.DataModels;
-using SydeBex.CommonControls.DataAccess;
-
-using SydeBex.Common;
-using SydeBex.Common.UI;
-using SydeBex.Repository.DataModels;
-using SydeBex.Revit.WPFStyles.ViewModels;
 
 #endregion
 

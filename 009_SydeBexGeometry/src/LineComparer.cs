@@ -13,9 +13,8 @@ namespace SydeBex.Geometry
         {
             try
             {
-                // Hash uses end-point text in order, so lines equal under AreLinesEqual but
-                // reversed may hash differently.
-                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+                // Combined without order, so lines equal under AreLinesEqual but reversed hash alike.
+                return CurveUtils.GetEndPoint(obj, 0).ToString().GetHashCode() ^ CurveUtils.GetEndPoint(obj, 1).ToString().GetHashCode();
             }
             catch { }
 

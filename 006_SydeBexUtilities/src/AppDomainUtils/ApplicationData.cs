@@ -1078,7 +1078,7 @@ namespace SydeBex.Utilities.AppDomainUtils
         /// </param>
         public static void RemoveLibraryPath(UIControlledApplication application, string displayName, string libraryPath)
         {
-
+            RemoveFromLibraryPath(application, displayName);
         }
 
         /// <summary>

@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Documents;
 using System.Windows.Controls;
+using Localization = Ac.Mui.Localization;
 
 namespace SydeBex.Revit.Excel2R.UI.Views.Update
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SydeBex.GeometryAnalyzer.Factories;
 using SydeBex.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using SydeBex.GeometryAnalyzer.GeometryParsers.CutParsing.CutTypes;
 
