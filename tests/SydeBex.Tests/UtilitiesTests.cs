@@ -158,6 +158,7 @@ namespace SydeBex.Tests
 
             File.WriteAllText(path, "not xml");
             Assert.Null(DeserializeXml(typeof(OtherSettings), "other.xml", true));
+            Assert.Throws<InvalidOperationException>(() => DeserializeXml(typeof(OtherSettings), "other.xml", false));
         }
 
         [Fact]

@@ -893,8 +893,8 @@ namespace SydeBex.Utilities.AppDomainUtils
         /// <returns></returns>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
-            // Every failure, including a malformed file, returns null. Callers cannot tell a
-            // missing file from an unreadable one.
+            // With catchExceptions set, every failure, including a malformed file, returns null;
+            // without it, failures are thrown, so a missing file stays apart from an unreadable one.
             try
             {
                 string temp = GetFileName(sFileName, false);
@@ -906,7 +906,7 @@ namespace SydeBex.Utilities.AppDomainUtils
 
                 return null;
             }
-            catch (Exception e)
+            catch (Exception e) when (catchExceptions)
             {
                 return null;
             }
@@ -950,8 +950,8 @@ namespace SydeBex.Utilities.AppDomainUtils
             {
                 // The target is resolved with delete set, so an existing target is removed first
                 // and File.Copy, which does not overwrite, does not fail on it. The copy runs
-                // before the delete, so if the delete fails both files remain. All exceptions are
-                // swallowed.
+                // before the delete, so if the delete fails both files remain. Exceptions are passed
+                // on to the caller.
                 string wOld = GetFileName(pathOld, false);
                 string wNew = GetFileName(pathNew, true);
 
@@ -960,7 +960,7 @@ namespace SydeBex.Utilities.AppDomainUtils
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
