@@ -12,10 +12,7 @@ namespace SydeBex.Revit.Extentions.Forms
 		// Обработчик ошибки. Игнорируем ошибку, чтобы после подавления всплывающего окна код мог отработать дальше
 		public FailureProcessingResult PreprocessFailures( FailuresAccessor failuresAccessor )
 		{
-			List<FailureResolutionType> _strategies_tried = new List<FailureResolutionType>();
-			List<FailureMessageAccessor> _failures_unresolvable = new List<FailureMessageAccessor>();
 			IList<FailureMessageAccessor> fail_list_base = failuresAccessor.GetFailureMessages();
-			string transName = failuresAccessor.GetTransactionName();
 
 			foreach(FailureMessageAccessor fmAccessor in fail_list_base)
 			{

@@ -906,7 +906,7 @@ namespace SydeBex.Utilities.AppDomainUtils
 
                 return null;
             }
-            catch (Exception e) when (catchExceptions)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -946,22 +946,15 @@ namespace SydeBex.Utilities.AppDomainUtils
         /// <param name="pathNew">The path new.</param>
         public static void RenameFile(string pathOld, string pathNew)
         {
-            try
-            {
-                // The target is resolved with delete set, so an existing target is removed first
-                // and File.Copy, which does not overwrite, does not fail on it. The copy runs
-                // before the delete, so if the delete fails both files remain. Exceptions are passed
-                // on to the caller.
-                string wOld = GetFileName(pathOld, false);
-                string wNew = GetFileName(pathNew, true);
+            // The target is resolved with delete set, so an existing target is removed first
+            // and File.Copy, which does not overwrite, does not fail on it. The copy runs
+            // before the delete, so if the delete fails both files remain. Exceptions are passed
+            // on to the caller.
+            string wOld = GetFileName(pathOld, false);
+            string wNew = GetFileName(pathNew, true);
 
-                System.IO.File.Copy(wOld, wNew);
-                System.IO.File.Delete(wOld);
-            }
-            catch (Exception ex)
-            {
-                throw;
-            }
+            System.IO.File.Copy(wOld, wNew);
+            System.IO.File.Delete(wOld);
         }
 
         /// <summary>

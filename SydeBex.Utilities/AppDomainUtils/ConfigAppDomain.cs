@@ -23,7 +23,7 @@ namespace SydeBex.Utilities.AppDomainUtils
             // All values in this class live in AppDomain data slots. Everything loaded into the
             // same AppDomain shares them, they last only for the life of the process, and nothing
             // is written to disk.
-            return GetValue("PelreLiaRevitBidExtentionsC24.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC24.LibraryPathFull", "");
         }
         /// <summary>
         /// The set component libary path.
@@ -51,7 +51,7 @@ namespace SydeBex.Utilities.AppDomainUtils
         /// </returns>
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC24.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC24.LibraryPath", "");
         }
         /// <summary>
         /// The set component libary path domain.
@@ -79,7 +79,7 @@ namespace SydeBex.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("SydeBex.Domain.LibraryPath", "").ToString();
+                return GetValue("SydeBex.Domain.LibraryPath", "");
             }
             catch
             {
@@ -96,7 +96,7 @@ namespace SydeBex.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -145,10 +145,10 @@ namespace SydeBex.Utilities.AppDomainUtils
             {
                 // An unset slot, or one holding null, yields the caller's default. Any other
                 // stored object comes back through ToString.
-                var test = AppDomain.CurrentDomain.GetData(code);
-                if (test != null)
+                var value = AppDomain.CurrentDomain.GetData(code);
+                if (value != null)
                 {
-                    return test.ToString();
+                    return value.ToString();
                 }
 
                 return defaulValue;
@@ -173,14 +173,14 @@ namespace SydeBex.Utilities.AppDomainUtils
         {
             // Exact, case-sensitive match on "DOCUMENTATION" under either the main sub-product key
             // or the CLT key.
-            var test = GetValue("ApplicationData_SubProductC24", "");
-            if (test == "DOCUMENTATION")
+            var subProduct = GetValue("ApplicationData_SubProductC24", "");
+            if (subProduct == "DOCUMENTATION")
             {
                 return true;
             }
 
-            test = GetValue("ApplicationData_SubProductC24CLT", "");
-            if (test == "DOCUMENTATION")
+            subProduct = GetValue("ApplicationData_SubProductC24CLT", "");
+            if (subProduct == "DOCUMENTATION")
             {
                 return true;
             }
@@ -197,8 +197,8 @@ namespace SydeBex.Utilities.AppDomainUtils
         public static bool IsWoodFramingClt()
         {
             // Only the main sub-product key is checked, and the match on "CLT" is case-sensitive.
-            var test = GetValue("ApplicationData_SubProductC24", "");
-            if (test == "CLT")
+            var subProduct = GetValue("ApplicationData_SubProductC24", "");
+            if (subProduct == "CLT")
             {
                 return true;
             }
@@ -308,7 +308,7 @@ namespace SydeBex.Utilities.AppDomainUtils
         /// </returns>
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC24.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC24.ComponentDisplayName", "");
         }
 
         /// <summary>
@@ -330,7 +330,7 @@ namespace SydeBex.Utilities.AppDomainUtils
         /// </returns>
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC24.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC24.ActiveFunction", "");
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ namespace SydeBex.Utilities.AppDomainUtils
         public static string GetComponentName()
         {
             // Falls back to "tools4revit" when no component name has been set.
-            return GetValue("PelreLiaRevitBidExtentionsC24.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC24.ComponentName", "tools4revit");
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace SydeBex.Utilities.AppDomainUtils
         /// </returns>
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC24.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC24.DisplayVersion", "");
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace SydeBex.Utilities.AppDomainUtils
         /// </returns>
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC24.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC24.ProgramDataForlder", "");
         }
 
         /// <summary>
@@ -397,10 +397,10 @@ namespace SydeBex.Utilities.AppDomainUtils
             try
             {
                 // Any exception from opening the link is swallowed.
-                string temp = GetHelpUrl();
-                if (temp != null)
+                string helpUrl = GetHelpUrl();
+                if (helpUrl != null)
                 {
-                    Ac.Gui.Controls.HttpLinkLauncher.OpenLink(temp);
+                    Ac.Gui.Controls.HttpLinkLauncher.OpenLink(helpUrl);
                 }
             }
             catch (Exception ex)
@@ -467,11 +467,11 @@ namespace SydeBex.Utilities.AppDomainUtils
 
                 if (parameter != null && !string.IsNullOrWhiteSpace(parameter.Value))
                 {
-                    string uniqueID = GetValue(parameter.Value + "HelpUrl", "");
+                    string helpUrl = GetValue(parameter.Value + "HelpUrl", "");
 
-                    if (!string.IsNullOrWhiteSpace(uniqueID))
+                    if (!string.IsNullOrWhiteSpace(helpUrl))
                     {
-                        return uniqueID;
+                        return helpUrl;
                     }
 
                 }

@@ -69,18 +69,14 @@ namespace Autodesk.Revit.DB
 
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly List<FailureMessageAccessor> _messages;
 
-        public FailuresAccessor(string transactionName, params FailureMessageAccessor[] messages)
+        public FailuresAccessor(params FailureMessageAccessor[] messages)
         {
-            _transactionName = transactionName;
             _messages = new List<FailureMessageAccessor>(messages);
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages.AsReadOnly();
-
-        public string GetTransactionName() => _transactionName;
 
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failure) =>
             new List<FailureResolutionType>(failure.AttemptedResolutionTypes);

@@ -69,14 +69,14 @@ namespace SydeBex.Tests
             Console.SetOut(output);
             try
             {
-                Assert.Equal(FailureProcessingResult.Continue, swallower.PreprocessFailures(new FailuresAccessor("Load")));
+                Assert.Equal(FailureProcessingResult.Continue, swallower.PreprocessFailures(new FailuresAccessor()));
                 Assert.Equal(FailureProcessingResult.Continue, swallower.PreprocessFailures(
-                    new FailuresAccessor("Load", new FailureMessageAccessor(other, FailureResolutionType.Default))));
+                    new FailuresAccessor(new FailureMessageAccessor(other, FailureResolutionType.Default))));
                 Assert.Equal(FailureProcessingResult.ProceedWithRollBack, swallower.PreprocessFailures(
-                    new FailuresAccessor("Load", new FailureMessageAccessor(other), new FailureMessageAccessor(new FailureDefinitionId(cannotMakeType.Guid)))));
+                    new FailuresAccessor(new FailureMessageAccessor(other), new FailureMessageAccessor(new FailureDefinitionId(cannotMakeType.Guid)))));
                 Assert.Equal("", output.ToString());
 
-                Assert.Equal(FailureProcessingResult.ProceedWithRollBack, swallower.PreprocessFailures(new FailuresAccessor("Load", triedThrice)));
+                Assert.Equal(FailureProcessingResult.ProceedWithRollBack, swallower.PreprocessFailures(new FailuresAccessor(triedThrice)));
                 Assert.Contains("Cannot resolve failures", output.ToString());
             }
             finally

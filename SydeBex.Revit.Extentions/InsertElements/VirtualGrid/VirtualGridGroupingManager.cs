@@ -9,7 +9,7 @@ namespace SydeBex.Revit.Extentions.InsertElements.VirtualGrid
     /// <summary>
     /// Virtual-grid grouping manager; it passes every call straight to RvtGroup.
     /// </summary>
-    public class VirtualGridGroupingManager : SydeBex.Revit.Extentions.InsertElements.VirtualGrid.Grouping.IGroupingManager
+    public class VirtualGridGroupingManager : IGroupingManager
     {
         /// <summary>
         /// Adds no checks on space or groupID before delegating.
