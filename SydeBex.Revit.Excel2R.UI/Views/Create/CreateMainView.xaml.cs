@@ -23,7 +23,7 @@ namespace SydeBex.Revit.Excel2R.UI.Views.Create
             DataContext = viewModel;
             Closing += ViewClosing;
 
-            Loaded += OptionsMainView_Loaded;
+            Loaded += CreateMainView_Loaded;
 
             viewModel.Close += CloseView;
             InitializeComponent();
@@ -34,12 +34,12 @@ namespace SydeBex.Revit.Excel2R.UI.Views.Create
             }
         }
 
-        private void OptionsMainView_Loaded(object sender, RoutedEventArgs e)
+        private void CreateMainView_Loaded(object sender, RoutedEventArgs e)
         {
             (DataContext as Excel2RevitViewModel).ViewLoaded();
 
             //need to get rid of this event to avoid rerun 
-            Loaded -= OptionsMainView_Loaded;
+            Loaded -= CreateMainView_Loaded;
         }
 
         private void ViewClosing(object sender, CancelEventArgs e)

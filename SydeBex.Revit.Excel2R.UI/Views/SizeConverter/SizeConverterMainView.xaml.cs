@@ -18,16 +18,16 @@ namespace SydeBex.Revit.Excel2R.UI.Views.SizeConverter
         {
             DataContext = viewModel;
             Closing += ViewClosing;
-            Loaded += OptionsMainView_Loaded;
+            Loaded += SizeConverterMainView_Loaded;
             viewModel.Close += CloseView;
             InitializeComponent();
         }
 
-        private void OptionsMainView_Loaded(object sender, RoutedEventArgs e)
+        private void SizeConverterMainView_Loaded(object sender, RoutedEventArgs e)
         {
             (DataContext as SizeConverterMainViewModel).ViewLoaded();
             //need to get rid of this event to avoid rerun 
-            Loaded -= OptionsMainView_Loaded;
+            Loaded -= SizeConverterMainView_Loaded;
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace SydeBex.Revit.Excel2R.UI.Views.Update
             DataContext = viewModel;
 			Closing += ViewClosing;
 
-			Loaded += OptionsMainView_Loaded;
+			Loaded += Excel2RUpdateView_Loaded;
 
 			viewModel.Close += CloseView;
 
@@ -38,12 +38,12 @@ namespace SydeBex.Revit.Excel2R.UI.Views.Update
 				Icon = WindowIcon;
 		}
 
-		private void OptionsMainView_Loaded(object sender, RoutedEventArgs e)
+		private void Excel2RUpdateView_Loaded(object sender, RoutedEventArgs e)
 		{
 			(DataContext as Excel2RUpdateViewModel).ViewLoaded();
 
 			//need to get rid of this event to avoid rerun 
-			Loaded -= OptionsMainView_Loaded;
+			Loaded -= Excel2RUpdateView_Loaded;
 		}
 
 		private void ViewClosing(object sender, CancelEventArgs e)
